@@ -24,12 +24,7 @@ namespace ELVABEX.Web.API.Business.Implementation
     public class MasterBusiness : BaseBusiness, IMasterBusiness
     {
         private readonly IMasterRepository _masterRepository;
-        /// <summary>
-        /// The logger is typed as ILogger&lt;UserBusiness&gt;, so entries from this class are
-        /// written under that category rather than under MasterBusiness. Keep this in mind when
-        /// filtering logs by category.
-        /// </summary>
-        public MasterBusiness(ILogger<UserBusiness> logger, IMasterRepository masterRepository) : base(logger)
+        public MasterBusiness(ILogger<MasterBusiness> logger, IMasterRepository masterRepository) : base(logger)
         {
             // A null repository fails here, at construction time, rather than as a
             // NullReferenceException in the first request that reaches a method.
@@ -52,7 +47,7 @@ namespace ELVABEX.Web.API.Business.Implementation
                 // The text is a fixed label with no arguments, so the log entry identifies the
                 // call only by this label and the attached exception, not by the id that was asked
                 // for.
-                _logger.LogError(ex, "Exception MasterBusiness.GetDepartmentDetails");
+                _logger.LogError(ex, "Exception MasterBusiness.GetCountryDetails");
                 // A bare throw keeps the original stack trace and exception type. Changing it to
                 // "throw ex" would reset the trace to this line and hide where the data store
                 // failed.
@@ -199,7 +194,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.GetHospitalDetails");
+                _logger.LogError(ex, "Exception MasterBusiness.GetPoliceStationDetails");
                 throw;
             }
         }
@@ -217,7 +212,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.SubmitHospitalDetails");
+                _logger.LogError(ex, "Exception MasterBusiness.SubmitPoliceStation");
                 throw;
             }
         }
@@ -266,7 +261,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.GetFireStationDetails");
+                _logger.LogError(ex, "Exception MasterBusiness.GetCmpWiseHRMS_BranchMaster");
                 throw;
             }
         }
@@ -280,7 +275,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.GetFireStationDetails");
+                _logger.LogError(ex, "Exception MasterBusiness.GetHRMS_CompanyMasterDetails");
                 throw;
             }
         }
@@ -367,7 +362,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.SuSubmit_ELVABEX_routePlan_tbl");
+                _logger.LogError(ex, "Exception MasterBusiness.Submit_ELVABEX_routePlan_tbl");
                 throw;
             }
         }
@@ -481,7 +476,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.FillrouteNameInddlModel");
+                _logger.LogError(ex, "Exception MasterBusiness.Get_routeNameInddl");
                 throw;
             }
         }
@@ -511,7 +506,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.FillrouteNameInddlModel");
+                _logger.LogError(ex, "Exception MasterBusiness.Get_ShowRouteVisitdataIngv");
                 throw;
             }
         }
@@ -623,7 +618,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.Get_ELVABEX_OBTEROBankSiteVisitePoints");
+                _logger.LogError(ex, "Exception MasterBusiness.Submit_ELVABEX_foSiteVisitLst");
                 throw;
             }
         }
@@ -707,7 +702,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.SubmitIn_ELVABEX_MenuModel");
+                _logger.LogError(ex, "Exception MasterBusiness.SubmitIn_ELVABEX_MenuTbl");
                 throw;
             }
         }
@@ -914,7 +909,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception in MasterBusiness.Getstatewisecount");
+                _logger.LogError(ex, "Exception in MasterBusiness.GetLAT_LON_MAP");
 
                 throw;
             }
@@ -932,7 +927,7 @@ namespace ELVABEX.Web.API.Business.Implementation
 
             catch (Exception ex)
             {
-                _logger.LogError(ex, "Exception MasterBusiness.Get_routewiseEmpNameInddl");
+                _logger.LogError(ex, "Exception MasterBusiness.Get_EmpNameInddl");
                 throw;
             }
         }

@@ -18,12 +18,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
     {
         private readonly IPriceRevisonMasterRepository _masterRepository;
 
-        /// <summary>
-        /// The constructor takes an ILogger&lt;UserBusiness&gt; and passes it to a base that
-        /// expects ILogger&lt;BaseBusiness&gt;, so log entries from this class carry the
-        /// UserBusiness category.
-        /// </summary>
-        public PriceRevisionMasterBusiness(ILogger<UserBusiness> logger, IPriceRevisonMasterRepository masterRepository) : base(logger)
+        public PriceRevisionMasterBusiness(ILogger<PriceRevisionMasterBusiness> logger, IPriceRevisonMasterRepository masterRepository) : base(logger)
         {
             // The repository is required; a null one is rejected here so every method below can
             // call it without a check.
@@ -64,9 +59,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                // This message names GetRegionMstDat, not the method's full name, so a log search
-                // for GetRegionMstData will not find it.
-                _logger.LogError(ex, $"Exception MasterBusiness.GetRegionMstDat");
+                _logger.LogError(ex, $"Exception MasterBusiness.GetRegionMstData");
                 throw;
             }
         }
