@@ -43,37 +43,93 @@ namespace ELVABEX.Web.API.Repository.Implementation
         public Task<CityDetailsModel> SubmitCityDetails(CityDetailsModel model) =>
             Save("City_mst", "DistrictId, CityName", model);
 
-        // Filled by the issues that follow the build.
         public Task<IEnumerable<HospitalDetailsModel>> GetHospitalDetails(int id) =>
-            throw new NotImplementedException();
+            GetById<HospitalDetailsModel>("Hospital_mst", id);
 
         public Task<HospitalDetailsModel> SubmitHospitalDetails(HospitalDetailsModel model) =>
-            throw new NotImplementedException();
+            Save("Hospital_mst", "CityId, HospitalName, Address, ContactNo", model);
 
         public Task<IEnumerable<PoliceStationDetailsModel>> GetPoliceStationDetails(int id) =>
-            throw new NotImplementedException();
+            GetById<PoliceStationDetailsModel>("PoliceStation_mst", id);
 
         public Task<PoliceStationDetailsModel> SubmitPoliceStation(PoliceStationDetailsModel model) =>
-            throw new NotImplementedException();
+            Save("PoliceStation_mst", "CityId, PoliceStationName, Address, ContactNo", model);
 
         public Task<IEnumerable<FireStationDetailsModel>> GetFireStationDetails(int id) =>
-            throw new NotImplementedException();
+            GetById<FireStationDetailsModel>("FireStation_mst", id);
 
         public Task<FireStationDetailsModel> SubmitFireStation(FireStationDetailsModel model) =>
-            throw new NotImplementedException();
+            Save("FireStation_mst", "CityId, FireStationName, Address, ContactNo", model);
 
         public Task<IEnumerable<BranchMasterModel>> GetCmpWiseHRMS_BranchMaster(string id) =>
-            throw new NotImplementedException();
+            Query<BranchMasterModel>("SELECT * FROM HRMS_BranchMaster WHERE IFNULL(@id, '') IN ('', CompanyCode) ORDER BY Id", new { id });
 
         public Task<IEnumerable<CompanyMasterModel>> GetHRMS_CompanyMasterDetails() =>
-            throw new NotImplementedException();
+            Query<CompanyMasterModel>("SELECT * FROM HRMS_CompanyMaster ORDER BY CompanyCode");
 
         public Task<IEnumerable<DesignationModel>> GetDesignationDetails(DesignationModel model) =>
-            throw new NotImplementedException();
+            Query<DesignationModel>("SELECT * FROM Designation_mst WHERE IFNULL(@CompanyCode, '') IN ('', CompanyCode) ORDER BY Id", model);
 
         public Task<IEnumerable<DepartmentModel>> GetDepartmentDetails(DepartmentModel model) =>
-            throw new NotImplementedException();
+            Query<DepartmentModel>("SELECT * FROM Department_mst WHERE IFNULL(@CompanyCode, '') IN ('', CompanyCode) ORDER BY Id", model);
 
+        /// <summary>
+        /// Stores every credential in one transaction; a user name that exists already is replaced.
+        /// </summary>
+        public async Task<ELVABEX_FoChecklist_SubOptionModel_Response> Submit_ELVABEX_CreateLogInCred_Json(List<ELVABEX_CreateLoginCredModel> model)
+        {
+            if (model == null || model.Count == 0)
+            {
+                return new ELVABEX_FoChecklist_SubOptionModel_Response { Status = "Failed", Message = "No credentials to save" };
+            }
+            await ExecuteInTransaction("INSERT OR REPLACE INTO ELVABEX_LoginCred_tbl(UserName, UserPass, EmpCode, RoleId) VALUES (@UserName, @UserPass, @EmpCode, @RoleId)", model);
+            return new ELVABEX_FoChecklist_SubOptionModel_Response { Status = "Success", Message = $"{model.Count} credentials saved" };
+        }
+
+        /// <summary>
+        /// The user's row only where both the user name and the password match; else no row.
+        /// </summary>
+        public Task<IEnumerable<ELVABEX_CredDetailsDataModel>> Get_ELVABEX_CredDetailsData(string userName, string userPass) =>
+            Query<ELVABEX_CredDetailsDataModel>(
+                "SELECT c.UserName, c.EmpCode, e.EmpName, c.RoleId, r.RoleName FROM ELVABEX_LoginCred_tbl c " +
+                "LEFT JOIN Employee_mst e ON e.EmpCode = c.EmpCode LEFT JOIN ROLE_TBL r ON r.RoleId = c.RoleId " +
+                "WHERE c.UserName = @userName AND c.UserPass = @userPass", new { userName, userPass });
+
+        public Task<IEnumerable<ROLE_TBL>> GETROLE() =>
+            Query<ROLE_TBL>("SELECT * FROM ROLE_TBL ORDER BY RoleId");
+
+        public Task<IEnumerable<ACCESS_TBL>> ELVABEX_Master_AccessTypeTable() =>
+            Query<ACCESS_TBL>("SELECT * FROM ACCESS_TBL ORDER BY AccessId");
+
+        public async Task<returnMessageIn_ELVABEX_MenuModel> SubmitIn_ELVABEX_MenuTbl(SubmitIn_ELVABEX_MenuModel model)
+        {
+            var menuId = await QuerySingle<int>("INSERT INTO ELVABEX_Menu_tbl(MenuName, MenuUrl, RoleId, AccessId) VALUES (@MenuName, @MenuUrl, @RoleId, @AccessId) RETURNING Id", model);
+            return new returnMessageIn_ELVABEX_MenuModel { MenuId = menuId, Message = "Menu saved" };
+        }
+
+        public Task<IEnumerable<GetELVABEX_MenuModel>> GetELVABEX_Menu_tbl() =>
+            Query<GetELVABEX_MenuModel>(
+                "SELECT m.Id, m.MenuName, m.MenuUrl, r.RoleName, a.AccessName FROM ELVABEX_Menu_tbl m " +
+                "LEFT JOIN ROLE_TBL r ON r.RoleId = m.RoleId LEFT JOIN ACCESS_TBL a ON a.AccessId = m.AccessId ORDER BY m.Id");
+
+        public Task<IEnumerable<FillEmpNameInddlModel>> Get_EmpNameInddl() =>
+            Query<FillEmpNameInddlModel>("SELECT EmpCode, EmpName FROM Employee_mst ORDER BY EmpCode");
+
+        public Task<IEnumerable<FillUnitNameInddlModel>> Get_UnitNameInddl() =>
+            Query<FillUnitNameInddlModel>("SELECT UnitCode, UnitName FROM Unit_mst ORDER BY UnitCode");
+
+        /// <summary>
+        /// The clients of the units whose branch lies in the region (every region for 0), and is
+        /// branch branchId where one is given.
+        /// </summary>
+        public Task<IEnumerable<ELVABEX_ClientREGIONBRANCH>> ELVABEX_BRANCHREGIONCLIENT(int regionId, int? branchId = null) =>
+            Query<ELVABEX_ClientREGIONBRANCH>(
+                "SELECT DISTINCT u.ClientCode, u.ClientName, b.BranchName, r.RegionName FROM Unit_mst u " +
+                "JOIN HRMS_BranchMaster b ON b.BranchCode = u.BranchCode AND b.CompanyCode = u.CompanyCode " +
+                "LEFT JOIN Region_mst r ON r.Id = b.RegionId WHERE (@regionId = 0 OR b.RegionId = @regionId) " +
+                "AND (@branchId IS NULL OR b.Id = @branchId) ORDER BY u.ClientCode, b.BranchName", new { regionId, branchId });
+
+        // Filled by the issues that follow the build.
         public Task<ELVABEX_punchInOutModel> Submit_ELVABEX_punchInOut(ELVABEX_punchInOutModel model) =>
             throw new NotImplementedException();
 
@@ -134,28 +190,7 @@ namespace ELVABEX.Web.API.Repository.Implementation
         public Task<ELVABEX_FoChecklist_SubOptionModel_Response> Submit_ELVABEX_FoChecklist_Json(List<ELVABEX_FoChecklistModel> model) =>
             throw new NotImplementedException();
 
-        public Task<ELVABEX_FoChecklist_SubOptionModel_Response> Submit_ELVABEX_CreateLogInCred_Json(List<ELVABEX_CreateLoginCredModel> model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ELVABEX_CredDetailsDataModel>> Get_ELVABEX_CredDetailsData(string userName, string userPass) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<GetELVABEX_MenuModel>> GetELVABEX_Menu_tbl() =>
-            throw new NotImplementedException();
-
-        public Task<returnMessageIn_ELVABEX_MenuModel> SubmitIn_ELVABEX_MenuTbl(SubmitIn_ELVABEX_MenuModel model) =>
-            throw new NotImplementedException();
-
         public Task<IEnumerable<GenerateChecklistRptModel>> GetELVABEX_GenerateChecklistReport(ChecklistParameterModel model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ROLE_TBL>> GETROLE() =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ACCESS_TBL>> ELVABEX_Master_AccessTypeTable() =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ELVABEX_ClientREGIONBRANCH>> ELVABEX_BRANCHREGIONCLIENT(int regionId, int? branchId = null) =>
             throw new NotImplementedException();
 
         public Task<IEnumerable<ELVABEX_FoRoutePlanList_Model>> GetVisitPlanForEmpCode(string empCode) =>
@@ -177,12 +212,6 @@ namespace ELVABEX.Web.API.Repository.Implementation
             throw new NotImplementedException();
 
         public Task<IEnumerable<getlatlonformap>> GetLAT_LON_MAP(string stateId = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<FillEmpNameInddlModel>> Get_EmpNameInddl() =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<FillUnitNameInddlModel>> Get_UnitNameInddl() =>
             throw new NotImplementedException();
 
         public Task<IEnumerable<getsitesmodel>> Getsitesdetails(string stateId = null) =>
