@@ -129,22 +129,124 @@ namespace ELVABEX.Web.API.Repository.Implementation
                 "LEFT JOIN Region_mst r ON r.Id = b.RegionId WHERE (@regionId = 0 OR b.RegionId = @regionId) " +
                 "AND (@branchId IS NULL OR b.Id = @branchId) ORDER BY u.ClientCode, b.BranchName", new { regionId, branchId });
 
-        // Filled by the issues that follow the build.
+        private const string RouteJoins =
+            " LEFT JOIN Employee_mst e ON e.EmpCode = r.EmpCode LEFT JOIN Unit_mst u ON u.UnitCode = r.UnitCode ";
+
+        private const string SiteVisitUpsert =
+            "INSERT OR REPLACE INTO ELVABEX_foSiteVisit_tbl VALUES (NULLIF(@Id, 0), @EmpCode, @UnitCode, @Latitude, @Longitude, @Remarks, " + Now + ") RETURNING Id";
+
+        private const string DiversionSelect =
+            "SELECT d.Id AS DiversionId, d.VisitPlanId, d.EmpCode, p.VisitDate, pu.UnitName AS PlannedUnitName, du.UnitName AS DivertedUnitName, " +
+            "d.Reason, d.DivertedOn FROM ELVABEX_visitPlan_Diversion_tbl d LEFT JOIN ELVABEX_visitPlan_tbl p ON p.Id = d.VisitPlanId " +
+            "LEFT JOIN Unit_mst pu ON pu.UnitCode = p.UnitCode LEFT JOIN Unit_mst du ON du.UnitCode = d.DivertedUnitCode ";
+
         public Task<ELVABEX_punchInOutModel> Submit_ELVABEX_punchInOut(ELVABEX_punchInOutModel model) =>
-            throw new NotImplementedException();
+            QuerySingle<ELVABEX_punchInOutModel>("INSERT INTO ELVABEX_punchInOut_tbl(EmpCode, PunchType, Latitude, Longitude, PunchTime) VALUES (@EmpCode, @PunchType, @Latitude, @Longitude, " + Now + ") RETURNING *", model);
 
         public Task<IEnumerable<ELVABEX_todayPunchInModel>> Get_ELVABEX_todayPunchInStatus(string empCode) =>
-            throw new NotImplementedException();
+            Query<ELVABEX_todayPunchInModel>("SELECT * FROM ELVABEX_punchInOut_tbl WHERE IFNULL(@empCode, '') IN ('', EmpCode) AND date(PunchTime) = " + Today + " ORDER BY PunchTime, Id", new { empCode });
 
         public Task<ELVABEX_routePlanModel> Submit_ELVABEX_routePlan_tbl(ELVABEX_routePlanModel model) =>
-            throw new NotImplementedException();
+            Save("ELVABEX_routePlan_tbl", "RouteCode, RouteName, Type, EmpCode, UnitCode, Sequence", model);
 
         public Task<IEnumerable<Get_ELVABEX_routePlanModel>> Get_ELVABEX_routeDetailById(int id) =>
-            throw new NotImplementedException();
+            Query<Get_ELVABEX_routePlanModel>("SELECT r.*, e.EmpName, u.UnitName FROM ELVABEX_routePlan_tbl r" + RouteJoins + "WHERE @id = 0 OR r.Id = @id ORDER BY r.Id", new { id });
+
+        public Task<IEnumerable<FillrouteNameInddlModel>> Get_routeNameInddl(int Type) =>
+            Query<FillrouteNameInddlModel>("SELECT DISTINCT RouteCode, RouteName FROM ELVABEX_routePlan_tbl WHERE Type = @Type ORDER BY RouteCode", new { Type });
+
+        public Task<IEnumerable<FillroutewiseEmpNameInddlModel>> Get_routewiseEmpNameInddl(string routeCode) =>
+            Query<FillroutewiseEmpNameInddlModel>("SELECT DISTINCT r.EmpCode, e.EmpName FROM ELVABEX_routePlan_tbl r" + RouteJoins + "WHERE IFNULL(@routeCode, '') IN ('', r.RouteCode) ORDER BY r.EmpCode", new { routeCode });
+
+        public Task<IEnumerable<ShowRouteVisitdataIngvModel>> Get_ShowRouteVisitdataIngv(int Id) => RouteVisits(Id, null, null);
+
+        public Task<IEnumerable<ShowRouteVisitdataIngvModel>> Get_RouteWiseEmpDetailsInddl(string routeCode) => RouteVisits(0, routeCode, null);
+
+        public Task<IEnumerable<ShowRouteVisitdataIngvModel>> Get_RouteVisitListRouteCandEmpCWiseIngv(string routeCode, string empCode) =>
+            RouteVisits(0, routeCode, empCode);
+
+        /// <summary>
+        /// Route points with each point's latest site visit by that employee at that unit.
+        /// </summary>
+        private Task<IEnumerable<ShowRouteVisitdataIngvModel>> RouteVisits(int Id, string routeCode, string empCode) =>
+            Query<ShowRouteVisitdataIngvModel>(
+                "SELECT r.Id, r.RouteCode, r.RouteName, r.EmpCode, e.EmpName, r.UnitCode, u.UnitName, r.Sequence, (SELECT MAX(v.VisitTime) " +
+                "FROM ELVABEX_foSiteVisit_tbl v WHERE v.EmpCode = r.EmpCode AND v.UnitCode = r.UnitCode) AS LastVisitTime FROM ELVABEX_routePlan_tbl r" +
+                RouteJoins + "WHERE (@Id = 0 OR r.Id = @Id) AND IFNULL(@routeCode, '') IN ('', r.RouteCode) AND IFNULL(@empCode, '') IN ('', r.EmpCode) " +
+                "ORDER BY r.RouteCode, r.EmpCode, r.Sequence", new { Id, routeCode, empCode });
+
+        public Task<IEnumerable<SGMRPEmpCodeWiseModel>> GetVisitPlanRPEmpCodeWise(string empCode) =>
+            Query<SGMRPEmpCodeWiseModel>("SELECT r.*, u.UnitName, u.Latitude, u.Longitude FROM ELVABEX_routePlan_tbl r" + RouteJoins + "WHERE IFNULL(@empCode, '') IN ('', r.EmpCode) ORDER BY r.Sequence, r.Id", new { empCode });
+
+        public Task<IEnumerable<RouteSequence>> Getrealtimeroutepath(string Empcode = null) =>
+            Query<RouteSequence>("SELECT r.*, u.UnitName, u.Latitude, u.Longitude FROM ELVABEX_routePlan_tbl r" + RouteJoins + "WHERE IFNULL(@Empcode, '') IN ('', r.EmpCode) ORDER BY r.EmpCode, r.RouteCode, r.Sequence", new { Empcode });
 
         public Task<dynamic> Submit_ELVABEX_realTimeTracking_tbl(ELVABEX_realTimeTrackingModel model) =>
-            throw new NotImplementedException();
+            QuerySingle<dynamic>("INSERT INTO ELVABEX_realTimeTracking_tbl(EmpCode, Latitude, Longitude, BatteryLevel, TrackTime) VALUES (@EmpCode, @Latitude, @Longitude, @BatteryLevel, " + Now + ") RETURNING *", model);
 
+        public Task<IEnumerable<RealTimePathModel>> Getrealtimepathstatusformap(string empcode = null) =>
+            Query<RealTimePathModel>("SELECT * FROM ELVABEX_realTimeTracking_tbl WHERE IFNULL(@empcode, '') IN ('', EmpCode) AND date(TrackTime) = " + Today + " ORDER BY TrackTime, Id", new { empcode });
+
+        public Task<IEnumerable<RealTimeTrackingModel>> Getstatusonlineformap() =>
+            LatestTracks<RealTimeTrackingModel>("date(TrackTime) = " + Today, "1");
+
+        public Task<IEnumerable<Userstatuslowbatter>> Getuserstatuslowbattery() =>
+            LatestTracks<Userstatuslowbatter>("1", "t.BatteryLevel < 20");
+
+        /// <summary>
+        /// Each employee's latest tracking point among the rows that pointFilter keeps, where it
+        /// passes latestFilter.
+        /// </summary>
+        private Task<IEnumerable<T>> LatestTracks<T>(string pointFilter, string latestFilter) =>
+            Query<T>(
+                "SELECT t.*, e.EmpName FROM ELVABEX_realTimeTracking_tbl t LEFT JOIN Employee_mst e ON e.EmpCode = t.EmpCode WHERE t.Id IN " +
+                $"(SELECT MAX(Id) FROM ELVABEX_realTimeTracking_tbl WHERE {pointFilter} GROUP BY EmpCode) AND {latestFilter} ORDER BY t.EmpCode");
+
+        public async Task<ELVABEX_visitPlanmessageModel> Submit_ELVABEX_visitPlan_tbl(ELVABEX_visitPlanModel model)
+        {
+            var plan = await Save("ELVABEX_visitPlan_tbl", "EmpCode, UnitCode, VisitDate", model);
+            return new ELVABEX_visitPlanmessageModel { VisitPlanId = plan.Id, Message = "Visit plan saved" };
+        }
+
+        public Task<IEnumerable<ELVABEX_FoRoutePlanList_Model>> GetVisitPlanForEmpCode(string empCode) =>
+            Query<ELVABEX_FoRoutePlanList_Model>("SELECT p.Id AS VisitPlanId, p.VisitDate, p.UnitCode, u.UnitName, u.Latitude, u.Longitude FROM ELVABEX_visitPlan_tbl p " +
+                "LEFT JOIN Unit_mst u ON u.UnitCode = p.UnitCode WHERE IFNULL(@empCode, '') IN ('', p.EmpCode) ORDER BY p.VisitDate, p.Id", new { empCode });
+
+        public async Task<ELVABEX_visitPlanDiversionmessageModel> ELVABEX_visitPlan_Diversion_tbl(visitPlan_DiversionModel model)
+        {
+            var diversionId = await QuerySingle<int>("INSERT INTO ELVABEX_visitPlan_Diversion_tbl(VisitPlanId, EmpCode, DivertedUnitCode, Reason, DivertedOn) " +
+                "VALUES (@VisitPlanId, @EmpCode, @DivertedUnitCode, @Reason, " + Now + ") RETURNING Id", model);
+            return new ELVABEX_visitPlanDiversionmessageModel { DiversionId = diversionId, Message = "Visit plan diversion saved" };
+        }
+
+        public Task<IEnumerable<getDiverseVisitIngvModel>> ELVABEX_getVisitDiverseRouteIngv(DiverseVisitIngvModel model) =>
+            Query<getDiverseVisitIngvModel>(DiversionSelect + "WHERE IFNULL(@EmpCode, '') IN ('', d.EmpCode) AND date(p.VisitDate) BETWEEN date(@FromDate) AND date(@ToDate) ORDER BY d.Id", model);
+
+        public Task<IEnumerable<visitPlanDiversionDetailsModel>> Get_ELVABEX_visitPlanDiversionDetails(string empCode) =>
+            Query<visitPlanDiversionDetailsModel>(DiversionSelect + "WHERE IFNULL(@empCode, '') IN ('', d.EmpCode) ORDER BY d.Id", new { empCode });
+
+        public async Task<ELVABEX_foSiteVisitMessageModel> Submit_ELVABEX_foSiteVisit_tbl(ELVABEX_foSiteVisitModel model)
+        {
+            return new ELVABEX_foSiteVisitMessageModel { VisitId = await QuerySingle<int>(SiteVisitUpsert, model), Message = "Site visit saved" };
+        }
+
+        /// <summary>
+        /// Stores every visit in one transaction and answers with the VisitId of the last.
+        /// </summary>
+        public async Task<ELVABEX_foSiteVisitMessageModel> Submit_ELVABEX_foSiteVisitLst(List<ELVABEX_foSiteVisitModel> objRoot)
+        {
+            if (objRoot == null || objRoot.Count == 0)
+            {
+                return new ELVABEX_foSiteVisitMessageModel { Message = "No site visits to save" };
+            }
+            return new ELVABEX_foSiteVisitMessageModel { VisitId = await ExecuteInTransaction(SiteVisitUpsert, objRoot), Message = $"{objRoot.Count} site visits saved" };
+        }
+
+        public Task<IEnumerable<ELVABEX_OBTEROBankSiteVisitePointsModel>> Get_ELVABEX_OBTEROBankSiteVisitePoints(string fk_companyId, string clientCode) =>
+            Query<ELVABEX_OBTEROBankSiteVisitePointsModel>("SELECT * FROM Unit_mst WHERE IFNULL(@fk_companyId, '') IN ('', CompanyCode) " +
+                "AND IFNULL(@clientCode, '') IN ('', ClientCode) ORDER BY UnitCode", new { fk_companyId, clientCode });
+
+        // Filled by the issues that follow the build.
         public Task<IEnumerable<PanicMaster_mtbl>> Get_ELVABEX_PanicMaster(string unitCode) =>
             throw new NotImplementedException();
 
@@ -157,46 +259,10 @@ namespace ELVABEX.Web.API.Repository.Implementation
         public Task<IEnumerable<CheckListSubmitionitionModel>> CheckListSubmitionition(string empCode, string unitCode) =>
             throw new NotImplementedException();
 
-        public Task<IEnumerable<FillrouteNameInddlModel>> Get_routeNameInddl(int Type) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<FillroutewiseEmpNameInddlModel>> Get_routewiseEmpNameInddl(string routeCode) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ShowRouteVisitdataIngvModel>> Get_ShowRouteVisitdataIngv(int Id) =>
-            throw new NotImplementedException();
-
-        public Task<ELVABEX_visitPlanmessageModel> Submit_ELVABEX_visitPlan_tbl(ELVABEX_visitPlanModel model) =>
-            throw new NotImplementedException();
-
-        public Task<ELVABEX_visitPlanDiversionmessageModel> ELVABEX_visitPlan_Diversion_tbl(visitPlan_DiversionModel model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<getDiverseVisitIngvModel>> ELVABEX_getVisitDiverseRouteIngv(DiverseVisitIngvModel model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<visitPlanDiversionDetailsModel>> Get_ELVABEX_visitPlanDiversionDetails(string empCode) =>
-            throw new NotImplementedException();
-
-        public Task<ELVABEX_foSiteVisitMessageModel> Submit_ELVABEX_foSiteVisit_tbl(ELVABEX_foSiteVisitModel model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ELVABEX_OBTEROBankSiteVisitePointsModel>> Get_ELVABEX_OBTEROBankSiteVisitePoints(string fk_companyId, string clientCode) =>
-            throw new NotImplementedException();
-
-        public Task<ELVABEX_foSiteVisitMessageModel> Submit_ELVABEX_foSiteVisitLst(List<ELVABEX_foSiteVisitModel> objRoot) =>
-            throw new NotImplementedException();
-
         public Task<ELVABEX_FoChecklist_SubOptionModel_Response> Submit_ELVABEX_FoChecklist_Json(List<ELVABEX_FoChecklistModel> model) =>
             throw new NotImplementedException();
 
         public Task<IEnumerable<GenerateChecklistRptModel>> GetELVABEX_GenerateChecklistReport(ChecklistParameterModel model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ELVABEX_FoRoutePlanList_Model>> GetVisitPlanForEmpCode(string empCode) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<SGMRPEmpCodeWiseModel>> GetVisitPlanRPEmpCodeWise(string empCode) =>
             throw new NotImplementedException();
 
         public Task<IEnumerable<PanicData>> GetPanicDataByStateAsync(string stateId = null) =>
@@ -223,28 +289,10 @@ namespace ELVABEX.Web.API.Repository.Implementation
         public Task<IEnumerable<ChecklistObservationModel>> GetChecklistObservationscount(string stateId = null, string fromdate = null, string todate = null) =>
             throw new NotImplementedException();
 
-        public Task<IEnumerable<RealTimePathModel>> Getrealtimepathstatusformap(string empcode = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<RouteSequence>> Getrealtimeroutepath(string Empcode = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<RealTimeTrackingModel>> Getstatusonlineformap() =>
-            throw new NotImplementedException();
-
         public Task<IEnumerable<Userstatusonline>> GetUserstatusonline(string stateId = null) =>
             throw new NotImplementedException();
 
         public Task<IEnumerable<Userstatusoffline>> Getuserstatusoffline() =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<Userstatuslowbatter>> Getuserstatuslowbattery() =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ShowRouteVisitdataIngvModel>> Get_RouteWiseEmpDetailsInddl(string routeCode) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ShowRouteVisitdataIngvModel>> Get_RouteVisitListRouteCandEmpCWiseIngv(string routeCode, string empCode) =>
             throw new NotImplementedException();
 
         public Task<IEnumerable<ProjectAuditData>> GetELVABEX_GetAuditReportDetails(string VISITID) =>
