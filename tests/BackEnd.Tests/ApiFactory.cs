@@ -29,16 +29,29 @@ namespace BackEnd.Tests
             command.ExecuteNonQuery();
         }
 
-        public async Task<JsonElement> Get(string url)
+        public async Task<JsonElement> Get(string path)
         {
-            return JsonDocument.Parse(await CreateClient().GetStringAsync(url)).RootElement;
+            return JsonDocument.Parse(await CreateClient().GetStringAsync("/api/" + path)).RootElement;
         }
 
-        public async Task<JsonElement> Post(string url, object body)
+        public async Task<JsonElement> Post(string path, object body)
         {
-            var response = await CreateClient().PostAsJsonAsync(url, body);
+            var response = await CreateClient().PostAsJsonAsync("/api/" + path, body);
             response.EnsureSuccessStatusCode();
             return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+        }
+
+        /// <summary>
+        /// One column of the rows a GET answers, joined with commas.
+        /// </summary>
+        public async Task<string> Column(string path, string name)
+        {
+            return Column(await Get(path), name);
+        }
+
+        public static string Column(JsonElement rows, string name)
+        {
+            return string.Join(",", rows.EnumerateArray().Select(row => row.GetProperty(name).ToString()));
         }
 
         protected override void Dispose(bool disposing)

@@ -8,18 +8,14 @@ namespace BackEnd.Tests
         public async Task CountriesAndStatesAreSubmittedReadBackAndUpdated()
         {
             using var api = new ApiFactory();
-            var india = await api.Post("/api/Master/SubmitCountryDetails", new { CountryName = "India" });
-            await api.Post("/api/Master/SubmitCountryDetails", new { CountryName = "Nepal" });
-            var state = await api.Post("/api/Master/SubmitStateDetails", new { CountryId = india.GetProperty("Id").GetInt32(), StateName = "Kerala" });
-            Assert.Equal(1, state.GetProperty("Id").GetInt32());
+            var india = await api.Post("Master/SubmitCountryDetails", new { CountryName = "India" });
+            await api.Post("Master/SubmitCountryDetails", new { CountryName = "Nepal" });
+            await api.Post("Master/SubmitStateDetails", new { CountryId = india.GetProperty("Id").GetInt32(), StateName = "Kerala" });
+            await api.Post("Master/SubmitCountryDetails", new { Id = 2, CountryName = "Bhutan" });
 
-            await api.Post("/api/Master/SubmitCountryDetails", new { Id = 2, CountryName = "Bhutan" });
-
-            var countries = await api.Get("/api/Master/GetCountryDetails?id=0");
-            Assert.Equal("[{\"Id\":1,\"CountryName\":\"India\"},{\"Id\":2,\"CountryName\":\"Bhutan\"}]", countries.GetRawText());
-            var states = await api.Get("/api/Master/GetStateDetails?id=1");
-            Assert.Equal("[{\"Id\":1,\"CountryId\":1,\"StateName\":\"Kerala\"}]", states.GetRawText());
-            Assert.Empty((await api.Get("/api/Master/GetStateDetails?id=5")).EnumerateArray());
+            Assert.Equal("[{\"Id\":1,\"CountryName\":\"India\"},{\"Id\":2,\"CountryName\":\"Bhutan\"}]", (await api.Get("Master/GetCountryDetails?id=0")).GetRawText());
+            Assert.Equal("[{\"Id\":1,\"CountryId\":1,\"StateName\":\"Kerala\"}]", (await api.Get("Master/GetStateDetails?id=1")).GetRawText());
+            Assert.Equal("", await api.Column("Master/GetStateDetails?id=5", "Id"));
         }
     }
 }
