@@ -246,56 +246,93 @@ namespace ELVABEX.Web.API.Repository.Implementation
             Query<ELVABEX_OBTEROBankSiteVisitePointsModel>("SELECT * FROM Unit_mst WHERE IFNULL(@fk_companyId, '') IN ('', CompanyCode) " +
                 "AND IFNULL(@clientCode, '') IN ('', ClientCode) ORDER BY UnitCode", new { fk_companyId, clientCode });
 
-        // Filled by the issues that follow the build.
+        private const string UnitState = " LEFT JOIN Unit_mst u ON u.UnitCode = {0}.UnitCode LEFT JOIN State_mst s ON s.Id = u.StateId ";
+
+        private const string StateFilter = "(IFNULL(@stateId, '') = '' OR u.StateId = @stateId)";
+
+        private const string ChecklistAnswers =
+            "FROM ELVABEX_FoChecklist_tbl a LEFT JOIN Employee_mst e ON e.EmpCode = a.EmpCode LEFT JOIN Unit_mst u ON u.UnitCode = a.UnitCode " +
+            "LEFT JOIN CheckList_mst c ON c.Id = a.CheckListId ";
+
+        private const string OnlinePunches =
+            "FROM ELVABEX_punchInOut_tbl p WHERE p.PunchType = 'IN' AND p.Id IN (SELECT MAX(Id) FROM ELVABEX_punchInOut_tbl WHERE date(PunchTime) = " + Today + " GROUP BY EmpCode)";
+
         public Task<IEnumerable<PanicMaster_mtbl>> Get_ELVABEX_PanicMaster(string unitCode) =>
-            throw new NotImplementedException();
+            Query<PanicMaster_mtbl>("SELECT * FROM PanicMaster_mtbl WHERE IFNULL(@unitCode, '') IN ('', UnitCode) ORDER BY Id", new { unitCode });
 
-        public Task<ELVABEX_postInMessagePanic> Submit_ELVABEX_postInPanicMaster(ELVABEX_postInPanic model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<checkListMasterModel>> GetELVABEX_getClientWiseChecklist(string unitCode) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<CheckListSubmitionitionModel>> CheckListSubmitionition(string empCode, string unitCode) =>
-            throw new NotImplementedException();
-
-        public Task<ELVABEX_FoChecklist_SubOptionModel_Response> Submit_ELVABEX_FoChecklist_Json(List<ELVABEX_FoChecklistModel> model) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<GenerateChecklistRptModel>> GetELVABEX_GenerateChecklistReport(ChecklistParameterModel model) =>
-            throw new NotImplementedException();
+        public async Task<ELVABEX_postInMessagePanic> Submit_ELVABEX_postInPanicMaster(ELVABEX_postInPanic model)
+        {
+            var panicId = await QuerySingle<int>("INSERT INTO ELVABEX_panic_tbl(EmpCode, UnitCode, PanicType, Latitude, Longitude, Remarks, PostedOn) " +
+                "VALUES (@EmpCode, @UnitCode, @PanicType, @Latitude, @Longitude, @Remarks, " + Now + ") RETURNING Id", model);
+            return new ELVABEX_postInMessagePanic { PanicId = panicId, Message = "Panic alert posted" };
+        }
 
         public Task<IEnumerable<PanicData>> GetPanicDataByStateAsync(string stateId = null) =>
-            throw new NotImplementedException();
+            Query<PanicData>("SELECT p.*, u.UnitName, s.StateName FROM ELVABEX_panic_tbl p" + string.Format(UnitState, "p") +
+                "WHERE " + StateFilter + " ORDER BY p.PostedOn DESC, p.Id DESC", new { stateId });
 
         public Task<IEnumerable<Statewisecounts>> Getstatewisecount(string stateId = null) =>
-            throw new NotImplementedException();
+            Query<Statewisecounts>("SELECT u.StateId, s.StateName, COUNT(*) AS PanicCount FROM ELVABEX_panic_tbl p" + string.Format(UnitState, "p") +
+                "WHERE " + StateFilter + " GROUP BY u.StateId ORDER BY u.StateId", new { stateId });
 
-        public Task<IEnumerable<Statewisesitescounts>> Getsitecountbystate(string stateId = null) =>
-            throw new NotImplementedException();
+        public Task<IEnumerable<checkListMasterModel>> GetELVABEX_getClientWiseChecklist(string unitCode) =>
+            Query<checkListMasterModel>("SELECT c.* FROM CheckList_mst c JOIN Unit_mst u ON u.ClientCode = c.ClientCode WHERE u.UnitCode = @unitCode ORDER BY c.Id", new { unitCode });
 
-        public Task<IEnumerable<Statewiserpcounts>> Getrpcountbystate(string stateId = null) =>
-            throw new NotImplementedException();
+        /// <summary>
+        /// Stores every answer in one transaction.
+        /// </summary>
+        public async Task<ELVABEX_FoChecklist_SubOptionModel_Response> Submit_ELVABEX_FoChecklist_Json(List<ELVABEX_FoChecklistModel> model)
+        {
+            if (model == null || model.Count == 0)
+            {
+                return new ELVABEX_FoChecklist_SubOptionModel_Response { Status = "Failed", Message = "No checklist answers to save" };
+            }
+            await ExecuteInTransaction("INSERT INTO ELVABEX_FoChecklist_tbl(VisitId, EmpCode, UnitCode, CheckListId, Answer, Observation, SubmittedOn) " +
+                "VALUES (@VisitId, @EmpCode, @UnitCode, @CheckListId, @Answer, @Observation, " + Now + ")", model);
+            return new ELVABEX_FoChecklist_SubOptionModel_Response { Status = "Success", Message = $"{model.Count} checklist answers saved" };
+        }
 
-        public Task<IEnumerable<getlatlonformap>> GetLAT_LON_MAP(string stateId = null) =>
-            throw new NotImplementedException();
+        public Task<IEnumerable<CheckListSubmitionitionModel>> CheckListSubmitionition(string empCode, string unitCode) =>
+            Query<CheckListSubmitionitionModel>("SELECT a.*, c.CheckPoint " + ChecklistAnswers + "WHERE IFNULL(@empCode, '') IN ('', a.EmpCode) " +
+                "AND IFNULL(@unitCode, '') IN ('', a.UnitCode) AND date(a.SubmittedOn) = " + Today + " ORDER BY a.Id", new { empCode, unitCode });
 
-        public Task<IEnumerable<getsitesmodel>> Getsitesdetails(string stateId = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<GetRPDetailsModel>> getrpdetails(string stateId = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<ChecklistObservationModel>> GetChecklistObservationscount(string stateId = null, string fromdate = null, string todate = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<Userstatusonline>> GetUserstatusonline(string stateId = null) =>
-            throw new NotImplementedException();
-
-        public Task<IEnumerable<Userstatusoffline>> Getuserstatusoffline() =>
-            throw new NotImplementedException();
+        public Task<IEnumerable<GenerateChecklistRptModel>> GetELVABEX_GenerateChecklistReport(ChecklistParameterModel model) =>
+            Query<GenerateChecklistRptModel>("SELECT a.*, e.EmpName, u.UnitName, c.CheckPoint " + ChecklistAnswers +
+                "WHERE (@FromDate IS NULL OR date(a.SubmittedOn) >= date(@FromDate)) AND (@ToDate IS NULL OR date(a.SubmittedOn) <= date(@ToDate)) " +
+                "AND IFNULL(@EmpCode, '') IN ('', a.EmpCode) AND IFNULL(@UnitCode, '') IN ('', a.UnitCode) ORDER BY a.SubmittedOn, a.Id", model);
 
         public Task<IEnumerable<ProjectAuditData>> GetELVABEX_GetAuditReportDetails(string VISITID) =>
-            throw new NotImplementedException();
+            Query<ProjectAuditData>("SELECT a.*, u.UnitName, e.EmpName, v.VisitTime, c.CheckPoint " + ChecklistAnswers +
+                "LEFT JOIN ELVABEX_foSiteVisit_tbl v ON v.Id = a.VisitId WHERE a.VisitId = @VISITID ORDER BY a.Id", new { VISITID });
+
+        public Task<IEnumerable<ChecklistObservationModel>> GetChecklistObservationscount(string stateId = null, string fromdate = null, string todate = null) =>
+            Query<ChecklistObservationModel>("SELECT u.StateId, s.StateName, COUNT(*) AS ObservationCount FROM ELVABEX_FoChecklist_tbl a" + string.Format(UnitState, "a") +
+                "WHERE IFNULL(a.Observation, '') <> '' AND " + StateFilter + " AND (IFNULL(@fromdate, '') = '' OR date(a.SubmittedOn) >= date(@fromdate)) " +
+                "AND (IFNULL(@todate, '') = '' OR date(a.SubmittedOn) <= date(@todate)) GROUP BY u.StateId ORDER BY u.StateId", new { stateId, fromdate, todate });
+
+        public Task<IEnumerable<Statewisesitescounts>> Getsitecountbystate(string stateId = null) =>
+            Query<Statewisesitescounts>("SELECT u.StateId, s.StateName, COUNT(*) AS SiteCount FROM Unit_mst u LEFT JOIN State_mst s ON s.Id = u.StateId " +
+                "WHERE " + StateFilter + " GROUP BY u.StateId ORDER BY u.StateId", new { stateId });
+
+        public Task<IEnumerable<Statewiserpcounts>> Getrpcountbystate(string stateId = null) =>
+            Query<Statewiserpcounts>("SELECT u.StateId, s.StateName, COUNT(*) AS RpCount FROM ELVABEX_routePlan_tbl r" + string.Format(UnitState, "r") +
+                "WHERE " + StateFilter + " GROUP BY u.StateId ORDER BY u.StateId", new { stateId });
+
+        public Task<IEnumerable<getlatlonformap>> GetLAT_LON_MAP(string stateId = null) =>
+            Query<getlatlonformap>("SELECT * FROM Unit_mst u WHERE " + StateFilter + " ORDER BY u.UnitCode", new { stateId });
+
+        public Task<IEnumerable<getsitesmodel>> Getsitesdetails(string stateId = null) =>
+            Query<getsitesmodel>("SELECT u.*, s.StateName FROM Unit_mst u LEFT JOIN State_mst s ON s.Id = u.StateId WHERE " + StateFilter + " ORDER BY u.UnitCode", new { stateId });
+
+        public Task<IEnumerable<GetRPDetailsModel>> getrpdetails(string stateId = null) =>
+            Query<GetRPDetailsModel>("SELECT r.*, e.EmpName, u.UnitName, s.StateName FROM ELVABEX_routePlan_tbl r" + RouteJoins +
+                "LEFT JOIN State_mst s ON s.Id = u.StateId WHERE " + StateFilter + " ORDER BY r.RouteCode, r.Sequence, r.Id", new { stateId });
+
+        public Task<IEnumerable<Userstatusonline>> GetUserstatusonline(string stateId = null) =>
+            Query<Userstatusonline>("SELECT p.*, e.EmpName FROM Employee_mst e JOIN (SELECT p.* " + OnlinePunches + ") p ON p.EmpCode = e.EmpCode " +
+                "WHERE IFNULL(@stateId, '') = '' OR e.StateId = @stateId ORDER BY e.EmpCode", new { stateId });
+
+        public Task<IEnumerable<Userstatusoffline>> Getuserstatusoffline() =>
+            Query<Userstatusoffline>("SELECT EmpCode, EmpName FROM Employee_mst WHERE EmpCode NOT IN (SELECT p.EmpCode " + OnlinePunches + ") ORDER BY EmpCode");
     }
 }

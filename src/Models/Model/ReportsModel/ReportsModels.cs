@@ -2,8 +2,8 @@ namespace ELVABEX.Web.API.Models.Model.ReportsModel
 {
     public class ChecklistParameterModel
     {
-        public DateTime FromDate { get; set; }
-        public DateTime ToDate { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
         public string EmpCode { get; set; }
         public string UnitCode { get; set; }
     }
