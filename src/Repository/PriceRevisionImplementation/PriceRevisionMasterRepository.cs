@@ -14,66 +14,73 @@ public class PriceRevisionMasterRepository : BaseRepository, IPriceRevisonMaster
     {
     }
 
+    private const string UnitsOfCompanyBranch =
+        "FROM Unit_mst WHERE IFNULL(@CompanyCode, '') IN ('', CompanyCode) AND IFNULL(@BranchCode, '') IN ('', BranchCode) ORDER BY ";
 
-
-    // Filled by the issues that follow the build.
     public Task<IEnumerable<PriceRevisionModel.CurrentStatusMstModel>> GetCurrentStatusMastData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.CurrentStatusMstModel>("CurrentStatus_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.ServiceMstModel>> GetServiceMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.ServiceMstModel>("Service_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.RegionMstModel>> GetRegionMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.RegionMstModel>("Region_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.PriceStatusMstModel>> GetPriceStatusMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.PriceStatusMstModel>("PriceStatus_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.BDPersonMstModel>> GetBDPersonMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.BDPersonMstModel>("BDPerson_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.BillingTypeMstModel>> GetBillingTypeMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.BillingTypeMstModel>("BillingType_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.StateMstModel>> GetStateMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.StateMstModel>("State_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.WageTypeMstModel>> GetWageTypeMstData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.WageTypeMstModel>("WageType_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.HRMS_CompanyMstModel>> GetHRMSCompanyMstData() =>
-        throw new NotImplementedException();
+        Query<PriceRevisionModel.HRMS_CompanyMstModel>("SELECT * FROM HRMS_CompanyMaster ORDER BY CompanyCode");
 
-    public Task<IEnumerable<PriceRevisionModel.HRMS_BranchMstModel>> GetHRMSBranchMstData(string id) =>
-        throw new NotImplementedException();
+    public Task<IEnumerable<PriceRevisionModel.HRMS_BranchMstModel>> GetHRMSBranchMstData(string id) => BranchesOfCompany<PriceRevisionModel.HRMS_BranchMstModel>(id);
 
     public Task<IEnumerable<PriceRevisionModel.GetCommentMstModel>> GetCommentMasterData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.GetCommentMstModel>("Comment_mst", 0);
 
     public Task<IEnumerable<PriceRevisionModel.CompanyBranchWiseClientUnitDetailsModel>> ShowCompanyBranchWiseClientUnitDetails(PriceRevisionModel.CompanyBranchWiseClientUnitDetailsModel model) =>
-        throw new NotImplementedException();
-
-    public Task<IEnumerable<PriceRevisionModel.ShowPriceRevisionMasterDataingvModel>> ShowPriceRevisionMasterDataingv(int id) =>
-        throw new NotImplementedException();
+        Query<PriceRevisionModel.CompanyBranchWiseClientUnitDetailsModel>("SELECT * " + UnitsOfCompanyBranch + "UnitCode", model);
 
     public Task<PriceRevisionModel.SaveInPriceRevisionMastertlbModel> SaveInPriceRevisionMastertlb(PriceRevisionModel.SaveInPriceRevisionMastertlbModel model) =>
-        throw new NotImplementedException();
+        Save("PriceRevisionMaster_tbl", "CompanyCode, BranchCode, ClientCode, UnitCode, ServiceId, BillingTypeId, WageTypeId, BDPersonId, CurrentStatusId, " +
+            "PriceStatusId, CommentId, CurrentRate, RevisedRate, EffectiveDate", model);
+
+    public Task<IEnumerable<PriceRevisionModel.ShowPriceRevisionMasterDataingvModel>> ShowPriceRevisionMasterDataingv(int id) =>
+        Query<PriceRevisionModel.ShowPriceRevisionMasterDataingvModel>(
+            "SELECT p.*, u.ClientName, u.UnitName, sv.ServiceName, b.BillingTypeName, w.WageTypeName, bd.BDPersonName, cs.StatusName, ps.PriceStatusName, " +
+            "c.Comment FROM PriceRevisionMaster_tbl p LEFT JOIN Unit_mst u ON u.UnitCode = p.UnitCode LEFT JOIN Service_mst sv ON sv.Id = p.ServiceId " +
+            "LEFT JOIN BillingType_mst b ON b.Id = p.BillingTypeId LEFT JOIN WageType_mst w ON w.Id = p.WageTypeId LEFT JOIN BDPerson_mst bd ON bd.Id = p.BDPersonId " +
+            "LEFT JOIN CurrentStatus_mst cs ON cs.Id = p.CurrentStatusId LEFT JOIN PriceStatus_mst ps ON ps.Id = p.PriceStatusId " +
+            "LEFT JOIN Comment_mst c ON c.Id = p.CommentId WHERE @id = 0 OR p.Id = @id ORDER BY p.Id", new { id });
 
     public Task<IEnumerable<ClientRate_CmpBranchWiseClientModel>> GetCmpBranchWiseClientData(string CompanyCode, string BranchCode) =>
-        throw new NotImplementedException();
+        Query<ClientRate_CmpBranchWiseClientModel>("SELECT DISTINCT ClientCode, ClientName " + UnitsOfCompanyBranch + "ClientCode", new { CompanyCode, BranchCode });
 
-    public Task<IEnumerable<ClientRate_CmpWiseBranchDataModel>> GetCmpWiseBranchData(string Id) =>
-        throw new NotImplementedException();
+    public Task<IEnumerable<ClientRate_CmpWiseBranchDataModel>> GetCmpWiseBranchData(string Id) => BranchesOfCompany<ClientRate_CmpWiseBranchDataModel>(Id);
+
+    private Task<IEnumerable<T>> BranchesOfCompany<T>(string companyCode) =>
+        Query<T>("SELECT * FROM HRMS_BranchMaster WHERE IFNULL(@companyCode, '') IN ('', CompanyCode) ORDER BY Id", new { companyCode });
 
     public Task<IEnumerable<ClientRate_ReviesedDeginationModel>> GetReviesedDeginationData(string Id) =>
-        throw new NotImplementedException();
+        Query<ClientRate_ReviesedDeginationModel>("SELECT Id AS DesignationId, DesignationName FROM Designation_mst WHERE IFNULL(@Id, '') IN ('', CompanyCode) ORDER BY Id", new { Id });
 
     public Task<IEnumerable<PriceRevisionModel.GetClientRateBaseMstModel>> GetBaseMasterData() =>
-        throw new NotImplementedException();
+        GetById<PriceRevisionModel.GetClientRateBaseMstModel>("ClientRateBase_mst", 0);
 
     public Task<SaveClientRateMstModel> SaveClientRateDataIntlb(SaveClientRateMstModel model) =>
-        throw new NotImplementedException();
+        Save("ClientRate_tbl", "CompanyCode, BranchCode, ClientCode, DesignationId, BaseId, Rate, EffectiveDate", model);
 
     public Task<IEnumerable<SaveClientRateMstModel>> ShowClientRateMasterDataIngv(int Id) =>
-        throw new NotImplementedException();
+        GetById<SaveClientRateMstModel>("ClientRate_tbl", Id);
 }
