@@ -39,6 +39,14 @@ public class BaseRepository
     }
 
     /// <summary>
+    /// The branches of a company, or of every company for a null or empty code.
+    /// </summary>
+    protected Task<IEnumerable<T>> BranchesOfCompany<T>(string companyCode)
+    {
+        return Query<T>("SELECT * FROM HRMS_BranchMaster WHERE IFNULL(@companyCode, '') IN ('', CompanyCode) ORDER BY Id", new { companyCode });
+    }
+
+    /// <summary>
     /// Inserts the model when its Id is 0, else replaces the row with that Id, and returns the
     /// row as stored. The columns are those after Id, in the table's order.
     /// </summary>

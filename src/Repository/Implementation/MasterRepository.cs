@@ -61,8 +61,7 @@ public class MasterRepository : BaseRepository, IMasterRepository
     public Task<FireStationDetailsModel> SubmitFireStation(FireStationDetailsModel model) =>
         Save("FireStation_mst", "CityId, FireStationName, Address, ContactNo", model);
 
-    public Task<IEnumerable<BranchMasterModel>> GetCmpWiseHRMS_BranchMaster(string id) =>
-        Query<BranchMasterModel>("SELECT * FROM HRMS_BranchMaster WHERE IFNULL(@id, '') IN ('', CompanyCode) ORDER BY Id", new { id });
+    public Task<IEnumerable<BranchMasterModel>> GetCmpWiseHRMS_BranchMaster(string id) => BranchesOfCompany<BranchMasterModel>(id);
 
     public Task<IEnumerable<CompanyMasterModel>> GetHRMS_CompanyMasterDetails() =>
         Query<CompanyMasterModel>("SELECT * FROM HRMS_CompanyMaster ORDER BY CompanyCode");

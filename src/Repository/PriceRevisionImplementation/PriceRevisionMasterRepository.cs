@@ -69,9 +69,6 @@ public class PriceRevisionMasterRepository : BaseRepository, IPriceRevisonMaster
 
     public Task<IEnumerable<ClientRate_CmpWiseBranchDataModel>> GetCmpWiseBranchData(string Id) => BranchesOfCompany<ClientRate_CmpWiseBranchDataModel>(Id);
 
-    private Task<IEnumerable<T>> BranchesOfCompany<T>(string companyCode) =>
-        Query<T>("SELECT * FROM HRMS_BranchMaster WHERE IFNULL(@companyCode, '') IN ('', CompanyCode) ORDER BY Id", new { companyCode });
-
     public Task<IEnumerable<ClientRate_ReviesedDeginationModel>> GetReviesedDeginationData(string Id) =>
         Query<ClientRate_ReviesedDeginationModel>("SELECT Id AS DesignationId, DesignationName FROM Designation_mst WHERE IFNULL(@Id, '') IN ('', CompanyCode) ORDER BY Id", new { Id });
 
