@@ -33,7 +33,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetCurrentStatusMastData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetCurrentStatusMastData");
                 // A bare throw keeps the original stack trace, so callers see the repository
                 // failure itself and not a new exception raised here.
                 throw;
@@ -47,7 +47,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetServiceMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetServiceMstData");
                 throw;
             }
         }
@@ -59,7 +59,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetRegionMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetRegionMstData");
                 throw;
             }
         }
@@ -71,7 +71,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetPriceStatusMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetPriceStatusMstData");
                 throw;
             }
         }
@@ -84,7 +84,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetBDPersonMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetBDPersonMstData");
                 throw;
             }
         }
@@ -97,7 +97,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetBillingTypeMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetBillingTypeMstData");
                 throw;
             }
         }
@@ -109,7 +109,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetStateMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetStateMstData");
                 throw;
             }
         }
@@ -121,7 +121,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetWageTypeMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetWageTypeMstData");
                 throw;
             }
         }
@@ -133,7 +133,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetHRMSCompanyMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetHRMSCompanyMstData");
                 throw;
             }
         }
@@ -150,7 +150,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetHRMSBranchMstData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetHRMSBranchMstData");
                 throw;
             }
         }
@@ -162,7 +162,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetCommentMasterData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetCommentMasterData");
                 throw;
             }
         }
@@ -178,7 +178,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.ShowCompanyBranchWiseClientUnitDetails");
+                _logger.LogError(ex, "Exception MasterBusiness.ShowCompanyBranchWiseClientUnitDetails");
                 throw;
             }
         }
@@ -195,7 +195,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.ShowPriceRevisionMasterDataingv");
+                _logger.LogError(ex, "Exception MasterBusiness.ShowPriceRevisionMasterDataingv");
                 throw;
             }
 
@@ -213,7 +213,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.SaveInPriceRevisionMastertlb");
+                _logger.LogError(ex, "Exception MasterBusiness.SaveInPriceRevisionMastertlb");
                 throw;
             }
         }
@@ -228,7 +228,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetCmpBranchWiseClientData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetCmpBranchWiseClientData");
                 throw;
             }
         }
@@ -240,7 +240,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetCmpWiseBranchData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetCmpWiseBranchData");
                 throw;
             }
         }
@@ -253,7 +253,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetReviesedDeginationData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetReviesedDeginationData");
                 throw;
             }
         }
@@ -265,7 +265,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.GetBaseMasterData");
+                _logger.LogError(ex, "Exception MasterBusiness.GetBaseMasterData");
                 throw;
             }
         }
@@ -281,7 +281,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.SaveClientRateDataIntlb");
+                _logger.LogError(ex, "Exception MasterBusiness.SaveClientRateDataIntlb");
                 throw;
             }
         }
@@ -297,7 +297,7 @@ namespace ELVABEX.Web.API.Business.PriceRevisionImplementation
             }
             catch (Exception ex)
             {
-                _logger.LogError(ex, $"Exception MasterBusiness.ShowClientRateMasterDataIngv");
+                _logger.LogError(ex, "Exception MasterBusiness.ShowClientRateMasterDataIngv");
                 throw;
             }
         }
