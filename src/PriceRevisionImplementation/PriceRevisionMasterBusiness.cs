@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using ELVABEX.Web.API.Business.Implementation;
 using ELVABEX.Web.API.Business.PriceRevision;
 using ELVABEX.Web.API.Models.Model;
 using ELVABEX.Web.API.Models.PriceRevisionModels;
